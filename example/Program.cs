@@ -65,9 +65,10 @@ public static class Program
         if (words.Contains("click")) stone.SendMessage("OnMouseDown");
         if (words.Contains("hit") && Engine.live.Contains(ogre))
             vova.SendMessage("OnCollisionEnter2D", new Collision2D { gameObject = ogre });
-        foreach (var g in Engine.live.ToArray())
-            if (words.Contains("burn") && g.GetComponent<fire>() != null && Engine.live.Contains(ogre))
-                g.SendMessage("OnTriggerStay2D", ogre.GetComponent<Collider2D>());
+        if (words.Contains("burn"))
+            foreach (var g in Engine.live.ToArray())
+                if (g.GetComponent<fire>() != null && Engine.live.Contains(ogre))
+                    g.SendMessage("OnTriggerStay2D", ogre.GetComponent<Collider2D>());
 
         var v = vova.GetComponent<Rigidbody2D>().velocity;
         return string.Join("; ", Engine.live.Select(Show)) + $"; velocity {v.x:0.##},{v.y:0.##}";

@@ -43,7 +43,7 @@ public class GameTests
     [Fact]
     public void WeaponClonesOneFirePerFrameHeld()
     {
-        Assert.Single(Run("E").Split("fire(Clone)").Skip(1));
+        Assert.Equal(1, Run("E").Split("fire(Clone)").Length - 1);
         Assert.Equal(2, Program.Frame("E").Split("fire(Clone)").Length - 1);
     }
 
