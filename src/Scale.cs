@@ -47,8 +47,8 @@ public class Scale : MonoBehaviour
             transform.localScale = new Vector3(transform.localScale.x * -1, transform.localScale.y * 1, transform.localScale.z * 1);
             r = 1;
         }
-        // GetKey is true every frame while held, so one weapon is spawned per frame.
-        if (Input.GetKey (KeyCode.E)){
+        // GetKeyDown is true only in the frame the key goes down, so one weapon is spawned per press.
+        if (Input.GetKeyDown (KeyCode.E)){
             Instantiate(weapon);
         }
     }

@@ -41,10 +41,11 @@ public class GameTests
     public void CameraFollowsPlayer() => Assert.Contains("camera 0.2,0,0;", Run("D"));
 
     [Fact]
-    public void WeaponClonesOneFirePerFrameHeld()
+    public void WeaponClonesOneFirePerPress()
     {
         Assert.Equal(1, Run("E").Split("fire(Clone)").Length - 1);
-        Assert.Equal(2, Program.Frame("E").Split("fire(Clone)").Length - 1);
+        Assert.Equal(1, Program.Frame("E").Split("fire(Clone)").Length - 1);
+        Assert.Equal(2, Repeat(new[] { "", "E" }).Split("fire(Clone)").Length - 1);
     }
 
     [Fact]
